@@ -9,6 +9,21 @@ namespace Epstein_Files_Heist
 {
     public partial class Epstein_Files_Heist : Script
     {
+        bool stealth, deco, blind, p2, prevlow, envs, upstolen, uppergateopened, lowergateopened, depo1done, d1stole, d2stole, saferob, trolst;
+        int cgs, getcgs, sc, scg, deleteswitch, larea1, ArcadeStyle, ArcadeFloodID, NeonArtID, MuralID;
+        int mv1, mv2, mv3, mv4, mv5, mv6, mv7, mv8, mv9, mv10, mv11, mv12, mv1w, mv2w, mv3w, mv7w, mv8w, mv9w, mv10w, mv11w, mv12w;
+        string vaultcontstring;
+        Vector3 tov;
+        Prop rootprop, temproprdr, depobocprop2, upperpanel, uppergate, cashprop1, lapt, drive1, drive2, safe, vaultt1prop;
+        Ped tped, ped1, ped2, ped3, ped4, ped5, ped6, ped7, ped8, ped9, ped10, ped11, ped12, ped13, ped14, ped15, ped16, ped17, sped;
+        Ped mped1, mped2, mped3, mped4, mped5, mped6, mped7, mped8, mped9, mped10, mped11, mped12, mped13, mped14, mped15, mped16, mped17, mped18;
+        Vehicle tveh2;
+        Blip objblip, exblip, exblip2, bdr1, bdr2, bdr3, blapt, bsafe, bdrive1, bdrive2, backcashblip, specelevblip, stairblip, elevblip;
+        List<Prop> proplist = new List<Prop>();
+        List<Prop> proplist2 = new List<Prop>();
+        List<Prop> attatchlist = new List<Prop>();
+        List<Blip> objblips = new List<Blip>();
+
         #region Functions
         private void spawnint(int loc)
         {
@@ -812,6 +827,52 @@ namespace Epstein_Files_Heist
             sc = scg;
             deco = false;
             deleteswitch = 0;
+        }
+        private void spawnproptolistrdr(string model, Vector3 position, Vector3 rotation, bool dynamic, bool onground, List<Prop> list)
+        {
+            temproprdr = World.CreateProp(model, position, rotation, dynamic, onground);
+            list.Add(temproprdr);
+        }
+        private void spawnproptolist(string model, Vector3 position, Vector3 rotation, bool dynamic, bool onground)
+        {
+            spawnproptolistrdr(model, position, rotation, dynamic, onground, proplist);
+        }
+        private void spawnattatchedprop(string model, Vector3 offset, Vector3 rotation, Prop root)
+        {
+            Prop ob = World.CreateProp(model, root.Position, root.Rotation, false, false);
+            ob.AttachTo(root, 0, offset, rotation);
+            attatchlist.Add(ob);
+        }
+        private void spawnblip(Vector3 position, string name, int sprite, BlipColor color, bool route, bool flashing, bool shortrange, List<Blip> list)
+        {
+            objblip = World.CreateBlip(position);
+            Function.Call(Hash.SET_BLIP_SPRITE, objblip, sprite);
+            objblip.Color = color;
+            objblip.Name = name;
+            objblip.ShowRoute = route;
+            objblip.IsFlashing = flashing;
+            objblip.IsShortRange = shortrange;
+            list.Add(objblip);
+        }
+        private void spawnpedtolist(string model, Vector3 position, float heading, bool invincible, bool persistent, WeaponHash weapon, bool armour)
+        {
+            tped = World.CreatePed(model, position, heading);
+            tped.IsInvincible = invincible;
+            tped.IsPersistent = persistent;
+            tped.Weapons.Give(weapon, 9999, true, true);
+            if (armour)
+            {
+                tped.Armor = 100;
+            }
+        }
+        private void ebliper()
+        {
+            Blip eb = tped.AddBlip();
+            eb.Color = BlipColor.Red;
+        }
+        private void music(string name)
+        {
+            Function.Call(Hash.TRIGGER_MUSIC_EVENT, name);
         }
         #endregion
     }
