@@ -12,6 +12,7 @@ namespace Epstein_Files_Heist
         bool stealth, deco, blind, p2, prevlow, envs, upstolen, uppergateopened, lowergateopened, depo1done, d1stole, d2stole, saferob, trolst;
         int cgs, getcgs, sc, scg, deleteswitch, larea1, ArcadeStyle, ArcadeFloodID, NeonArtID, MuralID;
         int mv1, mv2, mv3, mv4, mv5, mv6, mv7, mv8, mv9, mv10, mv11, mv12, mv1w, mv2w, mv3w, mv7w, mv8w, mv9w, mv10w, mv11w, mv12w;
+        int nextloc;
         string vaultcontstring;
         Vector3 tov;
         Prop rootprop, temproprdr, depobocprop2, upperpanel, uppergate, cashprop1, lapt, drive1, drive2, safe, vaultt1prop;
@@ -23,6 +24,35 @@ namespace Epstein_Files_Heist
         List<Prop> proplist2 = new List<Prop>();
         List<Prop> attatchlist = new List<Prop>();
         List<Blip> objblips = new List<Blip>();
+
+        public Epstein_Files_Heist()
+        {
+            newarcade();
+            KeyDown += onkeydown;
+        }
+
+        private void onkeydown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F10)
+            {
+                stealth = !stealth;
+                if (stealth)
+                {
+                    UI.Notify("Approach: Stealth");
+                }
+                else
+                {
+                    UI.Notify("Approach: Loud");
+                }
+            }
+            if (e.KeyCode == Keys.F11)
+            {
+                int[] locs = { 0, 1, 2, 5, 6 };
+                spawnint(locs[nextloc]);
+                nextloc = (nextloc + 1) % locs.Length;
+                Game.Player.Character.Position = elevblip.Position;
+            }
+        }
 
         #region Functions
         private void spawnint(int loc)
