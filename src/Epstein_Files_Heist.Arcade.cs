@@ -9,7 +9,7 @@ namespace Epstein_Files_Heist
         private void newarcade()
         {
             ArcadeStyle = 3;
-            ArcadeFloodID = 4;
+            ArcadeFloorID = 4;
             NeonArtID = 7;
             MuralID = 3;
             int arcadeInterior = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, 2730f, -380.0f, -50.0f); // 0xB0F7F8663821D9C3
@@ -132,7 +132,7 @@ namespace Epstein_Files_Heist
             Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_arcade_set_trophy_teller"); // 0x55E86AF2712B36A1
             Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_big_screen"); // 0x55E86AF2712B36A1
             Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_constant_geometry"); // 0x55E86AF2712B36A1
-            if (ArcadeFloodID == 0)
+            if (ArcadeFloorID == 0)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_arcade_set_derelict_carpet"); // 0x55E86AF2712B36A1
                 Function.Call(Hash._DISABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_01"); // 0x420BD37289EEE162
@@ -144,35 +144,35 @@ namespace Epstein_Files_Heist
                 Function.Call(Hash._DISABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_07"); // 0x420BD37289EEE162
                 Function.Call(Hash._DISABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_08"); // 0x420BD37289EEE162
             }
-            if (ArcadeFloodID == 1)
+            if (ArcadeFloorID == 1)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_01"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 2)
+            if (ArcadeFloorID == 2)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_02"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 3)
+            if (ArcadeFloorID == 3)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_03"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 4)
+            if (ArcadeFloorID == 4)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_04"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 5)
+            if (ArcadeFloorID == 5)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_05"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 6)
+            if (ArcadeFloorID == 6)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_06"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 7)
+            if (ArcadeFloorID == 7)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_07"); // 0x55E86AF2712B36A1
             }
-            if (ArcadeFloodID == 8)
+            if (ArcadeFloorID == 8)
             {
                 Function.Call(Hash._ENABLE_INTERIOR_PROP, arcadeInterior, "entity_set_floor_option_08"); // 0x55E86AF2712B36A1
             }

@@ -10,7 +10,7 @@ namespace Epstein_Files_Heist
     public partial class Epstein_Files_Heist : Script
     {
         bool stealth, deco, blind, p2, prevlow, envs, upstolen, uppergateopened, lowergateopened, depo1done, d1stole, d2stole, saferob, trolst;
-        int cgs, getcgs, sc, scg, deleteswitch, larea1, ArcadeStyle, ArcadeFloodID, NeonArtID, MuralID;
+        int cgs, getcgs, sc, scg, deleteswitch, larea1, ArcadeStyle, ArcadeFloorID, NeonArtID, MuralID;
         int mv1, mv2, mv3, mv4, mv5, mv6, mv7, mv8, mv9, mv10, mv11, mv12, mv1w, mv2w, mv3w, mv7w, mv8w, mv9w, mv10w, mv11w, mv12w;
         int nextloc;
         string vaultcontstring;
